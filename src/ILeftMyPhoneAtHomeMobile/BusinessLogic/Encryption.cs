@@ -1,0 +1,8 @@
+using System.Security.Cryptography;
+
+namespace ILeftMyPhoneAtHomeMobile.BusinessLogic
+{
+    internal class Encryption
+    {
+    }
+}
