@@ -28,10 +28,10 @@ namespace ILeftMyPhoneAtHomeMobile
 
             try
             {
-                OutlookSession session = new OutlookSession();
+                using OutlookSession session = new OutlookSession();
 
                 // Get an account to send from   
-                EmailAccount account = new OutlookSession().EmailAccounts[accountName];  // <-- name of the email account
+                using EmailAccount account = session.EmailAccounts[accountName];  // <-- name of the email account
 
                 EmailMessage mail = new EmailMessage();
                 // Fill the mail  
@@ -44,12 +44,9 @@ namespace ILeftMyPhoneAtHomeMobile
                 mail.Send(account);  // Send using this account
                 System.Windows.Forms.Application.DoEvents();
 
-                // Set before the disposals, so a failure while disposing is still logged but the
-                // method still returns true.
+                // Set before the disposals at the end of this block, so a failure while disposing is
+                // still logged but the method still returns true.
                 functionReturnValue = true;
-
-                account.Dispose();
-                session.Dispose();
 
                 mail = null;
             }
