@@ -9,7 +9,7 @@ namespace ILeftMyPhoneAtHomeMobile
     public class ErrorLogForm : Form
     {
         private System.ComponentModel.IContainer components;
-        private MainMenu mnuClearAll;
+        private MainMenu mnuMain;
         private MenuItem mnuClear;
         private MenuItem mnuCancel;
         private DataGrid dgdErrors;
@@ -65,16 +65,16 @@ namespace ILeftMyPhoneAtHomeMobile
 
         private void InitializeComponent()
         {
-            this.mnuClearAll = new MainMenu();
+            this.mnuMain = new MainMenu();
             this.mnuClear = new MenuItem();
             this.mnuCancel = new MenuItem();
             this.dgdErrors = new DataGrid();
             this.SuspendLayout();
             // 
-            // mnuClearAll
+            // mnuMain
             // 
-            this.mnuClearAll.MenuItems.Add(this.mnuClear);
-            this.mnuClearAll.MenuItems.Add(this.mnuCancel);
+            this.mnuMain.MenuItems.Add(this.mnuClear);
+            this.mnuMain.MenuItems.Add(this.mnuCancel);
             // 
             // mnuClear
             // 
@@ -105,7 +105,7 @@ namespace ILeftMyPhoneAtHomeMobile
             this.ControlBox = false;
             this.Controls.Add(this.dgdErrors);
             this.ForeColor = Color.WhiteSmoke;
-            this.Menu = this.mnuClearAll;
+            this.Menu = this.mnuMain;
             this.MinimizeBox = false;
             this.Name = "ErrorLogForm";
             this.Text = "Error Log";
